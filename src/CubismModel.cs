@@ -1,0 +1,10 @@
+namespace Live2D.Cubism.Core
+{
+    /// <summary>
+    /// Rootなモデルオブジェクト
+    /// Root model object
+    /// </summary>
+    public class CubismModel : UnityEngine.MonoBehaviour
+    {
+    }
+}
