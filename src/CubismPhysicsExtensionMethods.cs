@@ -23,8 +23,7 @@ namespace Live2D.Cubism.Framework.Physics
                 return null;
             }
 
-            var subrig = controller.Rig.GetSubRig(name);
-            return subrig;
+            return controller.Rig.GetSubRig(name);
         }
 
         /// <summary>
